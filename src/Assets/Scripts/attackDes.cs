@@ -1,0 +1,19 @@
+using System.Collections.Generic;using Unity.VisualScripting;
+using UnityEngine;
+
+public partial class attackDes : MonoBehaviour
+{
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+    void OnTriggerEnter2D(Collider2D collision){
+        Destroy(origin);
+    }
+}

@@ -1,0 +1,22 @@
+using System.Collections.Generic;using Unity.VisualScripting;
+using UnityEngine;
+
+public partial class coinSytm : MonoBehaviour
+{
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+       
+    }
+
+    public void OnTriggerEnter2D(Collider2D collision){
+        if (collision.gameObject.CompareTag("Player")) {
+            Destroy(coin);
+        }
+    }
+}

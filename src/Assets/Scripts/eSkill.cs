@@ -1,0 +1,36 @@
+using System.Collections.Generic;using Unity.VisualScripting;
+using UnityEngine;
+
+public partial class eSkill : MonoBehaviour
+{
+    public float cooldown = 6f;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        isact = true;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        skillAni.getnum(isact);
+        if(Time.time > timespan){
+            isact = true;
+            if(Input.GetKeyDown(KeyCode.E)){
+            Vector3 eSpot = GameObject.Find("eSpot").transform.position;
+            Instantiate(eSki, eSpot,Quaternion.identity);
+            timespan = Time.time + cooldown;
+            isact = false;
+ 
+            }
+        }
+    }
+    public void OnTriggerEnter2D(Collider2D collision){
+        isDes = true;    
+    }
+
+    void Awake(){
+        skillAni = FindObjectOfType<skillAni>();
+    }
+}
