@@ -3,6 +3,10 @@ using UnityEngine;
 
 public partial class attack : MonoBehaviour
 {
+    public Camera cam;
+    public GameObject origin;
+    bool ispau, isDead;
+
     void Start()
     {
         

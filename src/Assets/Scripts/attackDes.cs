@@ -3,6 +3,8 @@ using UnityEngine;
 
 public partial class attackDes : MonoBehaviour
 {
+    public GameObject origin;
+
     void Start()
     {
         

@@ -4,6 +4,10 @@ using UnityEngine;
 public partial class bossAtt : MonoBehaviour
 {
     public float cooldown = 2f;
+    public Camera bossCam;
+    public GameObject bossBullet;
+    int bossHp;
+    float timespan;
 
     void Start()
     {

@@ -3,6 +3,9 @@ using UnityEngine;
 
 public partial class bossBeh : MonoBehaviour
 {
+    public float speed;
+    bool up;
+
     void Start()
     {
         

@@ -3,6 +3,11 @@ using UnityEngine;
 
 public partial class bossHp : MonoBehaviour
 {
+    public int hp;
+    public GameObject wall, existence;
+    int activehp;
+    bossAtt bossAtt;
+
     // Start is called before the first frame update
     void Start()
     {

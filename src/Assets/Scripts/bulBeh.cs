@@ -3,6 +3,9 @@ using UnityEngine;
 
 public partial class bulBeh : MonoBehaviour
 {
+    public float speed;
+    public GameObject bullet;
+
     void Start()
     {
         

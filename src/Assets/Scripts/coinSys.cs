@@ -3,6 +3,8 @@ using UnityEngine;
 
 public partial class coinSytm : MonoBehaviour
 {
+    public GameObject coin;
+
     void Start()
     {
         

@@ -4,6 +4,8 @@ using UnityEngine;
 public partial class eDestroy : MonoBehaviour
 {
     public float lifetime = 2f;
+    public GameObject eSkil;
+    bool Des;
 
     // Start is called before the first frame update
     void Start()

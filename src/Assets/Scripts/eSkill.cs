@@ -4,6 +4,10 @@ using UnityEngine;
 public partial class eSkill : MonoBehaviour
 {
     public float cooldown = 6f;
+    public GameObject eSki;
+    float timespan;
+    bool isact, isDes;
+    skillAni skillAni;
 
     // Start is called before the first frame update
     void Start()

@@ -3,6 +3,9 @@ using UnityEngine;
 
 public partial class enebeh : MonoBehaviour
 {
+    public float speed;
+    bool right;
+
     void Start()
     {
         

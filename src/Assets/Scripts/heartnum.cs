@@ -4,6 +4,8 @@ using UnityEngine;
 public partial class heartnum : MonoBehaviour
 {
     public Sprite[] numbers = new Sprite[7]; 
+    public GameObject heartNums, coinNums;
+    int numHeart, CC;
 
     // Start is called before the first frame update
     void Start()

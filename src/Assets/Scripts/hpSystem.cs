@@ -3,6 +3,10 @@ using UnityEngine;
 
 public partial class hpSystem : MonoBehaviour
 {
+    public int hp;
+    public GameObject existence;
+    int activehp, dif;
+
     // Start is called before the first frame update
     void Start()
     {   

@@ -5,6 +5,9 @@ using UnityEngine.SceneManagement;
 public partial class menuButtons : MonoBehaviour
 {
     public int begin = 1;
+    public GameObject menuScreen, diffScreen;
+    public static int diffNumber;
+    hpSystem hpSystem;
 
     // Start is called before the first frame update
     void Start()

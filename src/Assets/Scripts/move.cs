@@ -5,6 +5,7 @@ public partial class move : MonoBehaviour
 {
     public float speed = 5f;
     public float jump = 7f;
+    Rigidbody2D RB;
 
     void Start()
     {

@@ -3,6 +3,10 @@ using UnityEngine;
 
 public partial class music : MonoBehaviour
 {
+    public AudioSource AudioSource;
+    float vol;
+    bool isActive;
+
     void Start()
     {
         vol = 0.05f;

@@ -4,6 +4,11 @@ using UnityEngine.SceneManagement;
 
 public partial class pause : MonoBehaviour
 {
+    public GameObject pauseScreen;
+    public int retMenu;
+    bool currentState;
+    attack attack;
+
     void Start()
     {
         pauseScreen.SetActive(false);

@@ -5,6 +5,13 @@ using UnityEngine.SceneManagement;
 public partial class playerHpSystem : MonoBehaviour
 {
     public int restart = 1;
+    public int hp;
+    public GameObject deathSceen, endScreen;
+    int activehp, coinCount;
+    bool isDead;
+    heartnum heartnum;
+    attack attack;
+    music music;
 
     void Start()
     {   

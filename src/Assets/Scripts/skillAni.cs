@@ -3,6 +3,8 @@ using UnityEngine;
 
 public partial class skillAni : MonoBehaviour
 {
+    public Sprite on, off;
+    bool LoD;
  
     // Start is called before the first frame update
     void Start()
