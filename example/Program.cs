@@ -135,7 +135,7 @@ public static class Program
         Add("eSpot", -2);
 
         var coin = Add("Coin", -4, 0, "coin", true);
-        coin.AddComponent<coinSytm>().coin = coin;
+        coin.AddComponent<coinSys>().coin = coin;
 
         var enemy = Add("Enemy", 0, 0, "enemyHits", true);
         enemy.AddComponent<enebeh>().speed = 2;

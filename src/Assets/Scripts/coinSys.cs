@@ -1,7 +1,7 @@
 using System.Collections.Generic;using Unity.VisualScripting;
 using UnityEngine;
 
-public partial class coinSytm : MonoBehaviour
+public partial class coinSys : MonoBehaviour
 {
     public GameObject coin;
 
