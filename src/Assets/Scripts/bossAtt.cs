@@ -1,4 +1,5 @@
-using System.Collections.Generic;using Unity.VisualScripting;
+using System.Collections.Generic;
+using Unity.VisualScripting;
 using UnityEngine;
 
 public partial class bossAtt : MonoBehaviour
