@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Unity.VisualScripting;
 using UnityEngine;
 
-public partial class attack : MonoBehaviour
+public class attack : MonoBehaviour
 {
     public Camera cam;
     public GameObject origin;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Unity.VisualScripting;
 using UnityEngine;
 
-public partial class attackDes : MonoBehaviour
+public class attackDes : MonoBehaviour
 {
     public GameObject origin;
 

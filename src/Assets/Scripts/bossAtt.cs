@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Unity.VisualScripting;
 using UnityEngine;
 
-public partial class bossAtt : MonoBehaviour
+public class bossAtt : MonoBehaviour
 {
     public float cooldown = 2f;
     public Camera bossCam;

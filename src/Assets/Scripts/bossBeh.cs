@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Unity.VisualScripting;
 using UnityEngine;
 
-public partial class bossBeh : MonoBehaviour
+public class bossBeh : MonoBehaviour
 {
     public float speed;
     bool up;

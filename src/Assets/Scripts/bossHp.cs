@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Unity.VisualScripting;
 using UnityEngine;
 
-public partial class bossHp : MonoBehaviour
+public class bossHp : MonoBehaviour
 {
     public int hp;
     public GameObject wall, existence;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Unity.VisualScripting;
 using UnityEngine;
 
-public partial class bulBeh : MonoBehaviour
+public class bulBeh : MonoBehaviour
 {
     public float speed;
     public GameObject bullet;

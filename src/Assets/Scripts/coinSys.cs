@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Unity.VisualScripting;
 using UnityEngine;
 
-public partial class coinSys : MonoBehaviour
+public class coinSys : MonoBehaviour
 {
     public GameObject coin;
 

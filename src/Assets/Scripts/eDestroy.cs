@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Unity.VisualScripting;
 using UnityEngine;
 
-public partial class eDestroy : MonoBehaviour
+public class eDestroy : MonoBehaviour
 {
     public float lifetime = 2f;
     public GameObject eSkil;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Unity.VisualScripting;
 using UnityEngine;
 
-public partial class eSkill : MonoBehaviour
+public class eSkill : MonoBehaviour
 {
     public float cooldown = 6f;
     public GameObject eSki;

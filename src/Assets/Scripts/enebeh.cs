@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Unity.VisualScripting;
 using UnityEngine;
 
-public partial class enebeh : MonoBehaviour
+public class enebeh : MonoBehaviour
 {
     public float speed;
     bool right;

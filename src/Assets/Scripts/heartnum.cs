@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Unity.VisualScripting;
 using UnityEngine;
 
-public partial class heartnum : MonoBehaviour
+public class heartnum : MonoBehaviour
 {
     public Sprite[] numbers = new Sprite[7]; 
     public GameObject heartNums, coinNums;

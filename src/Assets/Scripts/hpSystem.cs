@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Unity.VisualScripting;
 using UnityEngine;
 
-public partial class hpSystem : MonoBehaviour
+public class hpSystem : MonoBehaviour
 {
     public int hp;
     public GameObject existence;

@@ -3,7 +3,7 @@ using Unity.VisualScripting;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public partial class menuButtons : MonoBehaviour
+public class menuButtons : MonoBehaviour
 {
     public int begin = 1;
     public GameObject menuScreen, diffScreen;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Unity.VisualScripting;
 using UnityEngine;
 
-public partial class move : MonoBehaviour
+public class move : MonoBehaviour
 {
     public float speed = 5f;
     public float jump = 7f;

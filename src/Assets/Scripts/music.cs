@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Unity.VisualScripting;
 using UnityEngine;
 
-public partial class music : MonoBehaviour
+public class music : MonoBehaviour
 {
     public AudioSource AudioSource;
     float vol;

@@ -3,7 +3,7 @@ using Unity.VisualScripting;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public partial class pause : MonoBehaviour
+public class pause : MonoBehaviour
 {
     public GameObject pauseScreen;
     public int retMenu;

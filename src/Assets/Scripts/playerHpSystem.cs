@@ -3,7 +3,7 @@ using Unity.VisualScripting;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public partial class playerHpSystem : MonoBehaviour
+public class playerHpSystem : MonoBehaviour
 {
     public int restart = 1;
     public int hp;

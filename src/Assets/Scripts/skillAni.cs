@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Unity.VisualScripting;
 using UnityEngine;
 
-public partial class skillAni : MonoBehaviour
+public class skillAni : MonoBehaviour
 {
     public Sprite on, off;
     bool LoD;
