@@ -19,7 +19,7 @@ public class eSkill : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        skillAni.getnum(isact);
+        skillAni.getact(isact);
         if(Time.time > timespan){
             isact = true;
             if(Input.GetKeyDown(KeyCode.E)){

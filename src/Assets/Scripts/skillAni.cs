@@ -5,7 +5,7 @@ using UnityEngine;
 public class skillAni : MonoBehaviour
 {
     public Sprite on, off;
-    bool LoD;
+    bool isact;
  
     // Start is called before the first frame update
     void Start()
@@ -16,15 +16,15 @@ public class skillAni : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if(LoD){
+        if(isact){
             gameObject.GetComponent<SpriteRenderer>().sprite = on;
         }
-        if(!LoD){
+        if(!isact){
             gameObject.GetComponent<SpriteRenderer>().sprite = off;
         }
     }
 
-    public void getnum(bool actbol){
-        LoD = actbol;
+    public void getact(bool actbol){
+        isact = actbol;
     }
 }
