@@ -6,13 +6,13 @@ public class music : MonoBehaviour
 {
     public AudioSource AudioSource;
     float vol;
-    bool isActive;
+    bool isDead;
 
     void Start()
     {
         vol = 0.05f;
         AudioSource.Play();
-        isActive = false;
+        isDead = false;
     }
 
     // Update is called once per frame
@@ -20,7 +20,7 @@ public class music : MonoBehaviour
     {
         AudioSource.volume = vol;
 
-        if(isActive){
+        if(isDead){
             AudioSource.Stop();
         } 
     }
@@ -30,6 +30,6 @@ public class music : MonoBehaviour
     }
 
     public void status(bool curStat){
-        isActive = curStat;
+        isDead = curStat;
     }
 }
