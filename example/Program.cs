@@ -117,7 +117,7 @@ public static class Program
         hud.heartNums.AddComponent<SpriteRenderer>();
         hud.coinNums = Add("Coins");
         hud.coinNums.AddComponent<SpriteRenderer>();
-        for (int i = 0; i < 7; i++) hud.numbers[i] = Sprite("" + i);
+        for (int i = 0; i < hud.numbers.Length; i++) hud.numbers[i] = Sprite("" + i);
         var icon = Add("SkillIcon");
         icon.AddComponent<SpriteRenderer>();
         var skillAni = icon.AddComponent<skillAni>();

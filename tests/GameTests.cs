@@ -184,7 +184,7 @@ public class GameTests
     {
         Level();
         var hud = Find("HUD").GetComponent<heartnum>();
-        for (int n = 0; n < 7; n++)
+        for (int n = 0; n < hud.numbers.Length; n++)
         {
             hud.gethp(Math.Max(n % 4, 1));
             hud.getcoin(n);

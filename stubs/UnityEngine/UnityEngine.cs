@@ -131,7 +131,7 @@ namespace UnityEngine
             Time.time += Time.deltaTime;
             var scripts = all.AsEnumerable().Reverse().SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
             var steps = new[] { "Awake", "Start", "Update" };
-            for (int s = 0; s < 3; s++)
+            for (int s = 0; s < steps.Length; s++)
                 foreach (var m in scripts)
                     if (m.gameObject.activeSelf && m.stage == s)
                     {
