@@ -1,4 +1,4 @@
-// The game's jobs, played through the scenes that example/ builds, then the rules they rest on.
+// What the game does, played through the scenes that example/ builds, then the rules it rests on.
 // One class: the tests share the engine's static state, so they run one after another.
 using System;
 using System.Linq;
